@@ -18,16 +18,6 @@ public class GameVars : MonoBehaviour
 	public static bool removeAds;
 	[System.NonSerialized]
 	public static bool unlockAllLevels;
-	public GameVars()
-	{
-		
-	}
-	
-	static GameVars()
-	{
-		
-	}
-	
 	public virtual void Main()
 	{
 	}

@@ -18,8 +18,4 @@ public class GameVars : MonoBehaviour
 	public static bool removeAds;
 	[System.NonSerialized]
 	public static bool unlockAllLevels;
-	public virtual void Main()
-	{
-	}
-	
 }

@@ -97,8 +97,4 @@ public class MainMenuTouch : MonoBehaviour
 		else PlayerPrefs.SetInt("socialSignIn", 1);
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 }

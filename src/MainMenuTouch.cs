@@ -67,7 +67,7 @@ public class MainMenuTouch : MonoBehaviour
 				levelButtons.gameObject.SetActive(true);
 			}
 			if (GUI.Button(new Rect(660, 635, rateGameBtn.width, rateGameBtn.height), rateGameBtn, gui)) Application.OpenURL("market://details?id=" + ("com.example." + "farming3dtractorparking"));
-			if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (false == GameVars.isLoggedIn) Social.localUser.Authenticate(this.OnAuthCB); else Social.ShowLeaderboardUI();
+			if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (!GameVars.isLoggedIn) Social.localUser.Authenticate(this.OnAuthCB); else Social.ShowLeaderboardUI();
 		}
 		// Restore the saved matrix so later GUI drawing is not scaled.
 		GUI.matrix = svMat;
